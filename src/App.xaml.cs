@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace TestWPF
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace TestWPF
+{
+    public class MyItem
+    {
+        public string Name
+        {
+            get;
+            set;
+        }
+    }
+}
