@@ -62,5 +62,10 @@ namespace TestWPF
 
             button.IsOpen = false;
         }
+
+        private void OnAddItemClick(object sender, RoutedEventArgs e)
+        {
+            ((ViewModel)this.DataContext).AddItem();
+        }
     }
 }
