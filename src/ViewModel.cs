@@ -8,7 +8,7 @@ namespace TestWPF
         #region Private members
 
         ObservableCollection<MyItem> items = new ObservableCollection<MyItem>();
-        private MyItem selectedItem;
+        private MyItem maximizedItem;
 
         #endregion
 
@@ -18,13 +18,13 @@ namespace TestWPF
         {
             get 
             { 
-                return this.selectedItem; 
+                return this.maximizedItem; 
             }
             set
             {
-                if (this.selectedItem != value)
+                if (this.maximizedItem != value)
                 {
-                    this.selectedItem = value;
+                    this.maximizedItem = value;
                     this.OnPropertyChanged("MaximizedItem");
                 }
             }
