@@ -17,7 +17,7 @@ namespace TestWPF
             this.DataContext = new ViewModel();
         }
 
-        private void OnGridMouseMove(object sender, MouseEventArgs e)
+        private void RadDropDownButton_MouseMove(object sender, MouseEventArgs e)
         {
             RadDropDownButton button = sender as RadDropDownButton;
 
